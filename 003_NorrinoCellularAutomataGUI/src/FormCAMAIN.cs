@@ -20,7 +20,7 @@ namespace Norrino.CellularAutomata.GUI {
 
         // GUI ELEMENTS 
 
-        private System.Windows.Forms.Label labelFieldHeading;
+        public System.Windows.Forms.Label labelFieldHeading;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem menuFile;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
@@ -103,7 +103,7 @@ namespace Norrino.CellularAutomata.GUI {
             // reads them.
             PrepareField();
             runner = new CARunner(this);
-            perf = new CAPerformanceTracker();
+            perf = new Debug.CAPerformanceTracker();
             // These tracker names are the keys later passed to perf.UpdateTracker. A new name must
             // be created here before it is updated.
             perf.CreateNewTracker("calc");
@@ -237,7 +237,7 @@ namespace Norrino.CellularAutomata.GUI {
                 return;
             }
 
-            CATimer timer = new CATimer(true);// THIS IS THE TIMER WE USE
+            Debug.CATimer timer = new Debug.CATimer(true);// THIS IS THE TIMER WE USE
             CAGameType whichGame = DetermineGameType();
             if (whichGame == CAGameType.CUSTOM) {
                 try {
@@ -261,7 +261,7 @@ namespace Norrino.CellularAutomata.GUI {
             // Display it
             DisplayField();
             double sDraw = timer.GetSAndReset();
-            if (!runner.workerRunning) DebugPrintLine(CADebugger.DebugMessageSource.PERFORMANCE, "Transform took " + sCalc.ToString("##0.000") + " Display took " + sDraw.ToString("##0.000"));
+            if (!runner.workerRunning) DebugPrintLine(Debug.CADebugger.DebugMessageSource.Perf, "Transform took " + sCalc.ToString("##0.000") + " Display took " + sDraw.ToString("##0.000"));
             // Only the calc time goes to the "calc" tracker. The display time is printed but not
             // tracked here.
             perf.UpdateTracker("calc", sCalc);
@@ -302,7 +302,7 @@ namespace Norrino.CellularAutomata.GUI {
                 formField.glField.Context.MakeCurrent(null);
             }
             catch (OpenTK.Graphics.GraphicsContextException exc) {
-                CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.GUI, exc.Message);
+                Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Painting, exc.Message);
             }
 
             runner.thread.Start();
@@ -458,12 +458,12 @@ namespace Norrino.CellularAutomata.GUI {
                 if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.CONWAY) { return CAGameType.CONWAY; }
                 else if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.NEC_MIN) { return CAGameType.NEC_MIN; }
                 else if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.NEC_MAX) { return CAGameType.NEC_MAX; }
-                else if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.NEC_MID) { return CAGameType.NEC_MID; }
-                else if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.SWAP_2_0S) { return CAGameType.SWAP_2_0S; }
-                else { return CAGameType.UNKNOWN; }
+                else if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.NEC_MEDIAN) { return CAGameType.NEC_MEDIAN; }
+                else if (((CAGameType)comboBoxWhichGame.SelectedItem) == CAGameType.SWAP_ZEROS_AND_TWOS) { return CAGameType.SWAP_ZEROS_AND_TWOS; }
+                else { return CAGameType.NONE; }
             }
             else if (radioButtonRuleCustom.Checked) return CAGameType.CUSTOM;
-            return CAGameType.UNKNOWN;
+            return CAGameType.NONE;
         }
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace Norrino.CellularAutomata.GUI {
                 formDebug.Close();
                 formDebug = null;
             }
-            CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.GENERAL, "Also please see file called '_Debug.log' in the working directory.");
+            Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Default, "Also please see file called '_Debug.log' in the working directory.");
         }
 
         private void menuDebugFieldChunks_Click(object sender, EventArgs e) {
@@ -608,8 +608,8 @@ namespace Norrino.CellularAutomata.GUI {
 
         // WRAPPERS
 
-        public void DebugPrintLine(CADebugger.DebugMessageSource? src, string s) {
-            CADebugger.DebugPrintLine(src, s);
+        public void DebugPrintLine(Debug.CADebugger.DebugMessageSource? src, string s) {
+            Debug.CADebugger.DebugPrintLine(src, s);
         }
 
         public void ShowErrorDialog(string message) {

@@ -10,11 +10,11 @@ namespace Norrino.CellularAutomata.GUI
   {
     public FormCAMAIN parent;
 
-    CAPerformanceTracker tracker;
+    Debug.CAPerformanceTracker tracker;
     CATraceListener traceListener;
 
 
-    public FormDebug(FormCAMAIN parentForm, CAPerformanceTracker perfTracker)
+    public FormDebug(FormCAMAIN parentForm, Debug.CAPerformanceTracker perfTracker)
     {
       InitializeComponent();
 
@@ -27,8 +27,8 @@ namespace Norrino.CellularAutomata.GUI
       Trace.Listeners.Add(this.traceListener);
 
       // Populate the limited CheckedListBox with all value in the DebugMessageSource
-      List<CADebugger.DebugMessageSource> cadebuggermessagesources = CADebugger.GetAllMessageSource();
-      foreach (CADebugger.DebugMessageSource dms in cadebuggermessagesources)
+      List<Debug.CADebugger.DebugMessageSource> cadebuggermessagesources = Debug.CADebugger.GetAllMessageSource();
+      foreach (Debug.CADebugger.DebugMessageSource dms in cadebuggermessagesources)
       {
         // Categories start unticked, so nothing is shown until the user ticks at least one.
         this.checkedListBoxCategories.Items.Add(dms, false); 
@@ -53,25 +53,25 @@ namespace Norrino.CellularAutomata.GUI
     {
       string stats = this.tracker.GetAllStats();
       // Sent under the Perf category, so the stats appear only while Perf is ticked.
-      Trace.WriteLine(stats, CADebugger.DebugMessageSource.Perf.ToString());
+      Trace.WriteLine(stats, Debug.CADebugger.DebugMessageSource.Perf.ToString());
     }
 
     private void linkPerfStatsClear_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
       this.tracker.ClearAllStats();
       // Like the read, this confirmation is visible only while Perf is ticked.
-      Trace.WriteLine("Perf stats cleared.", CADebugger.DebugMessageSource.Perf.ToString());
+      Trace.WriteLine("Perf stats cleared.", Debug.CADebugger.DebugMessageSource.Perf.ToString());
     }
 
     private void linkSendTestMessage_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
     {
       // Each line appears only if its own category is ticked.
-      CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.Default, "test message to Default category");
-      CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.FieldChunks, "test message to FieldChunks category");
-      CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.Painting, "test message to Painting category");
-      CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.Drawing, "test message to Drawing category");
-      CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.Perf, "test message to Perf category");
-      CADebugger.DebugPrintLine(CADebugger.DebugMessageSource.Unknown, "test message to Unknown category");
+      Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Default, "test message to Default category");
+      Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.FieldChunks, "test message to FieldChunks category");
+      Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Painting, "test message to Painting category");
+      Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Drawing, "test message to Drawing category");
+      Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Perf, "test message to Perf category");
+      Debug.CADebugger.DebugPrintLine(Debug.CADebugger.DebugMessageSource.Unknown, "test message to Unknown category");
     }
 
     // Concurrency note: A separate background thread calls this to add messages.
