@@ -496,7 +496,9 @@ namespace Norrino.CellularAutomata.GUI {
         // MENU Events
 
         private void menuExit_Click(object sender, EventArgs e) {
-            System.Windows.Forms.Application.Exit();
+            // Under Mono, Application.Exit closes the docked FormField before this form asks, so a
+            // cancelled Exit would lose the field view. Closing this form asks first.
+            Close();
         }
 
         private void menuAbout_Click(object sender, EventArgs e) {

@@ -1,5 +1,5 @@
+using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Norrino.CellularAutomata.Model
 {
@@ -18,13 +18,16 @@ namespace Norrino.CellularAutomata.Model
         {
             if (function == null)
                 return field.Get(x + dx, y + dy);
-            List<int> values = arguments.Select(a => a.GetValue(field, x, y)).OrderBy(v => v).ToList();
+            int[] values = new int[arguments.Count];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = arguments[i].GetValue(field, x, y);
+            Array.Sort(values);
             if (function == "min")
                 return values[0];
             if (function == "max")
-                return values[values.Count - 1];
+                return values[values.Length - 1];
             // mid: the median, and of an even count the upper of the two middle values
-            return values[values.Count / 2];
+            return values[values.Length / 2];
         }
     }
 }

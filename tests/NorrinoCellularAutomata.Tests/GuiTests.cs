@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Norrino.CellularAutomata.Common;
+using Norrino.CellularAutomata.GUI;
+using Norrino.CellularAutomata.Model;
+using CAOptimization = Norrino.CellularAutomata.Common.CAOptimization;
+using OpenTK.Graphics.OpenGL;
+using Xunit;
+
+namespace Norrino.CellularAutomata.Tests
+{
+    /// <summary>
+    /// Drives FormCAMAIN as Program starts it, through its own event handlers, under Xvfb.
+    /// </summary>
+    public class GuiTests : IDisposable
+    {
+        private FormCAMAIN form;
+
+        public GuiTests()
+        {
+            CASettings.drawEnabled = CASettings.drawLines = false;
+            form = new FormCAMAIN();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        private T Get<T>(string name, object owner = null)
+        {
+            owner = owner ?? form;
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private void Click(string handler, object owner = null)
+        {
+            owner = owner ?? form;
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, null });
+            Application.DoEvents();
+        }
+
+        private void Init(string handler, int sizeX, int sizeY, int min, int max)
+        {
+            Get<TextBox>("textboxFieldSizeX").Text = sizeX.ToString();
+            Get<TextBox>("textboxFieldSizeY").Text = sizeY.ToString();
+            Get<TextBox>("textBoxAutomataValMin").Text = min.ToString();
+            Get<TextBox>("textBoxAutomataValMax").Text = max.ToString();
+            Click(handler);
+        }
+
+        /// <summary>Runs action and closes each modal dialog it opens, as a user closing its window; returns their titles.</summary>
+        private List<string> ClosingDialogs(Action action)
+        {
+            List<string> titles = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    titles.Add(f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            return titles;
+        }
+
+        private void Pump(double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>The colour shown at the centre of a field cell.</summary>
+        private Color Shown(int cellX, int cellY)
+        {
+            OpenTK.GLControl gl = form.formField.glField;
+            gl.MakeCurrent();
+            int[] pixel = new int[1];
+            GL.ReadBuffer(ReadBufferMode.Back);
+            GL.ReadPixels((2 * cellX + 1) * gl.Width / (2 * form.field.sizeX), gl.Height - 1 - (2 * cellY + 1) * gl.Height / (2 * form.field.sizeY),
+                          1, 1, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, pixel);
+            return Color.FromArgb(255, Color.FromArgb(pixel[0]));
+        }
+
+        private Color ColorOf(int value)
+        {
+            return Color.FromArgb(255, CASettings.colors[value]);
+        }
+
+        private void Mouse(string what, int cellX, int cellY)
+        {
+            OpenTK.GLControl gl = form.formField.glField;
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, (2 * cellX + 1) * gl.Width / (2 * form.field.sizeX),
+                                                  (2 * cellY + 1) * gl.Height / (2 * form.field.sizeY), 0);
+            typeof(Control).GetMethod("On" + what, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gl, new object[] { e });
+        }
+
+        [Fact]
+        public void StartsIdleWithSizeBoxesFilled()
+        {
+            Assert.Equal(form.formField.panelField.ClientSize.Width.ToString(), Get<TextBox>("textboxFieldSizeX").Text);
+            Assert.Equal(form.formField.panelField.ClientSize.Height.ToString(), Get<TextBox>("textboxFieldSizeY").Text);
+            Assert.Equal(CARuleStatic.GetAllGameTypes().Cast<object>(), Get<ComboBox>("comboBoxWhichGame").Items.Cast<object>());
+            Assert.Equal("idle", Get<Label>("labelRunStatus").Text);
+            Assert.False(Get<Panel>("panelToolsTransformations").Enabled);
+        }
+
+        [Fact]
+        public void InitButtonsShowTheirFieldInColour()
+        {
+            Init("buttonInitBar_Click", 30, 18, 0, 8);
+            Assert.Equal(new[] { ColorOf(0), ColorOf(8) }, new[] { Shown(15, 0), Shown(15, 17) });
+            Click("buttonVertStripes_Click");
+            Assert.Equal(new[] { ColorOf(0), ColorOf(8) }, new[] { Shown(0, 9), Shown(29, 9) });
+            Click("buttonInitCircle_Click");
+            Assert.Equal(new[] { ColorOf(8), ColorOf(0) }, new[] { Shown(15, 9), Shown(0, 0) });
+            Click("buttonInitDiamond_Click");
+            Assert.Equal(new[] { ColorOf(8), ColorOf(0) }, new[] { Shown(15, 9), Shown(0, 0) });
+            Click("buttonInitRandom_Click");
+            Assert.True(Get<Panel>("panelToolsTransformations").Enabled);
+            Click("buttonInitEmpty_Click");
+            Assert.Equal(ColorOf(0), Shown(7, 7));
+        }
+
+        [Fact]
+        public void MouseDrawsPointsAndLines()
+        {
+            Init("buttonInitBar_Click", 20, 10, 0, 3);
+            Click("buttonInitEmpty_Click");
+            form.checkBoxDrawEnabled.Checked = true;
+            Get<ComboBox>("comboPenFlavor").SelectedIndex = 2;
+
+            Mouse("MouseDown", 2, 2);
+            Mouse("MouseMove", 8, 2);
+            Mouse("MouseUp", 8, 2);
+            Assert.Equal(new[] { 2, 0, 2 }, new[] { form.field.cells[2, 2], form.field.cells[5, 2], form.field.cells[8, 2] });
+
+            form.checkBoxDrawLines.Checked = true;
+            Mouse("MouseDown", 2, 5);
+            Mouse("MouseMove", 8, 8);
+            Mouse("MouseUp", 8, 8);
+            Assert.Equal(new[] { 2, 2, 2, 2 }, new[] { form.field.cells[2, 5], form.field.cells[4, 6], form.field.cells[6, 7], form.field.cells[8, 8] });
+            Assert.Equal(ColorOf(2), Shown(4, 6));
+        }
+
+        [Fact]
+        public void TransformOnceRunsTheChosenGameOrRule()
+        {
+            Init("buttonVertStripes_Click", 8, 4, 0, 2);
+            Get<ComboBox>("comboBoxWhichGame").SelectedItem = CAGameType.SWAP_ZEROS_AND_TWOS;
+            Click("buttonTransform_Click");
+            Assert.Equal("22211100", string.Concat(Enumerable.Range(0, 8).Select(x => form.field.cells[x, 0])));
+
+            CAField expected = new CAField(8, 4, 0, 2);
+            expected.cells = (int[,])form.field.cells.Clone();
+            expected.DoTransform(new Parser.CAExpressionParser().parse(Get<TextBox>("textBoxUserRule").Text), CASettings.Optimization);
+            Get<RadioButton>("radioButtonRuleCustom").Checked = true;
+            Click("buttonTransform_Click");
+            Assert.Equal(expected.cells, form.field.cells);
+            Assert.Equal(2, form.field.stepCount);
+
+            Get<TextBox>("textBoxUserRule").Text = "max( (0,0)";
+            Assert.Equal(new[] { "ERROR" }, ClosingDialogs(() => Click("buttonTransform_Click")));
+            Assert.Equal(2, form.field.stepCount);
+        }
+
+        [Fact]
+        public void RunUntilStoppedAnimatesAndStopsTwice()
+        {
+            Init("buttonInitRandom_Click", 64, 64, 0, 1);
+            Get<NumericUpDown>("numericWorkerSleep").Value = 0.01m;
+            for (int i = 0; i < 2; i++)
+            {
+                int before = form.field.stepCount;
+                Click("buttonTransRun_Click");
+                Pump(0.5);
+                Assert.Equal("running", Get<Label>("labelRunStatus").Text);
+                Click("buttonTransStop_Click");
+                Pump(0.1);
+                Assert.True(form.field.stepCount > before + 1);
+                Assert.Equal("Step " + form.field.stepCount, form.labelFieldHeading.Text);
+                Assert.False(form.runner.workerRunning);
+                Assert.Equal("idle", Get<Label>("labelRunStatus").Text);
+                Assert.True(Get<Button>("buttonTransOnce").Enabled);
+            }
+        }
+
+        [Fact]
+        public void TracingWindowShowsTickedCategoriesAndPerfStats()
+        {
+            Click("menuDebugWindow_Click");
+            FormDebug debug = form.formDebug;
+            CheckedListBox categories = Get<CheckedListBox>("checkedListBoxCategories", debug);
+            categories.SetItemChecked(categories.Items.IndexOf(Debug.CADebugger.DebugMessageSource.Default), true);
+            categories.SetItemChecked(categories.Items.IndexOf(Debug.CADebugger.DebugMessageSource.Perf), true);
+
+            Click("linkSendTestMessage_LinkClicked", debug);
+            Assert.Contains("[Default] test message to Default category", debug.textDebug.Text);
+            Assert.DoesNotContain("Painting category", debug.textDebug.Text);
+
+            form.perf.UpdateTracker("calc", 0.25);
+            Click("linkPerfStatsRead_LinkClicked", debug);
+            Assert.Contains("calc: 0.250000 in 1 measurements", debug.textDebug.Text);
+            Click("linkPerfStatsClear_LinkClicked", debug);
+            Click("linkPerfStatsRead_LinkClicked", debug);
+            Assert.Contains("calc: NaN in 0 measurements", debug.textDebug.Text);
+
+            Click("menuDebugWindow_Click");
+            Assert.Null(form.formDebug);
+            Assert.False(form.menuDebugWindow.Checked);
+        }
+
+        [Fact]
+        public void SettingsApplyOnOKOnly()
+        {
+            bool saved = CASettings.UseNeighborOpt;
+            try
+            {
+                CASettings.UseNeighborOpt = false;
+                FormSettings settings = new FormSettings();
+                settings.Show();
+                Get<CheckBox>("checkBoxNeighborOpt", settings).Checked = true;
+                settings.Close();
+                Assert.Equal(CAOptimization.None, CASettings.Optimization);
+
+                settings = new FormSettings();
+                settings.Show();
+                Get<CheckBox>("checkBoxNeighborOpt", settings).Checked = true;
+                Get<Button>("buttonOK", settings).PerformClick();
+                Assert.Equal(CAOptimization.Life, CASettings.Optimization);
+                settings.Close();
+            }
+            finally
+            {
+                CASettings.UseNeighborOpt = saved;
+            }
+        }
+
+        [Fact]
+        public void ChunkWindowOpensAndClosesWithTheMenu()
+        {
+            Init("buttonInitBar_Click", 40, 40, 0, 3);
+            Click("menuDebugFieldChunks_Click");
+            Assert.Same(form.field.fieldCM, form.formDebugChunks.fieldCM);
+            form.formDebugChunks.Close();
+            Assert.Null(form.formDebugChunks);
+        }
+
+        [Fact]
+        public void ExitAsksAndCancelKeepsTheField()
+        {
+            Init("buttonInitBar_Click", 10, 10, 0, 8);
+            Assert.Equal(new[] { "Conform Exit" }, ClosingDialogs(() => Click("menuExit_Click")));
+            Assert.True(form.Visible);
+            Assert.False(form.formField.IsDisposed);
+            Click("menuRefreshField_Click");
+            Assert.Equal(ColorOf(8), Shown(5, 9));
+        }
+
+        [Fact]
+        public void RefreshesRedrawTheField()
+        {
+            Init("buttonInitBar_Click", 10, 10, 0, 8);
+            Click("menuRefreshField_Click");
+            Assert.Equal(ColorOf(8), Shown(5, 9));
+            FormField old = form.formField;
+            Click("menuFixDisplay_Click");
+            Pump(0.2);
+            Assert.NotSame(old, form.formField);
+            Assert.Equal(ColorOf(0), Shown(5, 0));
+        }
+    }
+}
