@@ -141,10 +141,9 @@ namespace Norrino.CellularAutomata.GUI {
 
             // If the processing thread is running, then stop it first
             if (runner.workerRunning && runner.thread.IsAlive) {
-                // The worker is stopped before the user is asked to confirm. If the close is
-                // cancelled, the run does not resume.
-                runner.workerStopRequested = true;
-                runner.thread.Join();
+                // Stopped as the Stop button does, before the user is asked to confirm, so a
+                // cancelled close leaves the window idle. The run does not resume.
+                buttonTransStop_Click(null, null);
             }
 
             bool closeYes = ConfirmClosing();
@@ -353,7 +352,7 @@ namespace Norrino.CellularAutomata.GUI {
         }
 
         private void comboPenFlavor_SelectedIndexChanged(object sender, EventArgs e) {
-            CASettings.selectedColor = comboPenFlavor.SelectedIndex;
+            CASettings.selectedColor = CASettings.valMin + comboPenFlavor.SelectedIndex;
         }
 
 
@@ -381,29 +380,35 @@ namespace Norrino.CellularAutomata.GUI {
         /// </summary>
         private bool ParseUserSettings() {
             bool b = true;// assume its going to be ok...
+            int valMin, valMax, fieldSizeX, fieldSizeY;
 
             // get the init values
-            b &= ParseOneUserSetting(textBoxAutomataValMin, out CASettings.valMin, "Problem with Min value");
-            // CASettings is written directly even when the method returns false. Callers return
-            // early in that case, so no field is built from the bad values.
-            b &= ParseOneUserSetting(textBoxAutomataValMax, out CASettings.valMax, "Problem with Max value");
-            if (CASettings.valMin < 0 || CASettings.valMax < 0) {
+            b &= ParseOneUserSetting(textBoxAutomataValMin, out valMin, "Problem with Min value");
+            // CASettings is written only at the end, when every value has passed.
+            b &= ParseOneUserSetting(textBoxAutomataValMax, out valMax, "Problem with Max value");
+            if (valMin < 0 || valMax < 0) {
                 ShowErrorDialog("min and max should be >0");
                 b = false;
             }
-            if (CASettings.valMin > CASettings.valMax) {
+            if (valMin > valMax) {
                 ShowErrorDialog("min must be <= max");
                 b = false;
             }
 
             // get the size of the field
-            b &= ParseOneUserSetting(textboxFieldSizeX, out CASettings.fieldSizeX, "Problem with Field X");
-            b &= ParseOneUserSetting(textboxFieldSizeY, out CASettings.fieldSizeY, "Problem with Field Y");
-            if (CASettings.fieldSizeX < 1 || CASettings.fieldSizeY < 1) {
+            b &= ParseOneUserSetting(textboxFieldSizeX, out fieldSizeX, "Problem with Field X");
+            b &= ParseOneUserSetting(textboxFieldSizeY, out fieldSizeY, "Problem with Field Y");
+            if (fieldSizeX < 1 || fieldSizeY < 1) {
                 ShowErrorDialog("field size x and y must be 1 or greater");
                 b = false;
             }
 
+            if (b) {
+                CASettings.valMin = valMin;
+                CASettings.valMax = valMax;
+                CASettings.fieldSizeX = fieldSizeX;
+                CASettings.fieldSizeY = fieldSizeY;
+            }
             return b;
         }
 
@@ -425,10 +430,10 @@ namespace Norrino.CellularAutomata.GUI {
 
         /// <summary> Use what CASettings has for the field size and min/max as it is.</summary>
         private bool CreateField() {
-            // Each Init replaces the field object. Windows that were given the old field or its
-            // parts keep the old one.
+            // Each Init replaces the field object, and the view and the chunk window follow it.
             field = new CAField(CASettings.fieldSizeX, CASettings.fieldSizeY, CASettings.valMin, CASettings.valMax);
             formField.SetField(field);
+            if (formDebugChunks != null) formDebugChunks.fieldCM = field.fieldCM;
             SetupColors();
             return true;
         }
@@ -436,10 +441,9 @@ namespace Norrino.CellularAutomata.GUI {
         private void SetupColors() {
             CASettings.SetupColors(CASettings.valMax);
             comboPenFlavor.Items.Clear();
-            // Items are added from valMin upward, but comboPenFlavor_SelectedIndexChanged stores
-            // the item index, not the state value. For example, with valMin=2 and valMax=5,
-            // picking "3 ..." sets selectedColor to 1. Index and value agree only when valMin is
-            // 0.
+            // Items are added from valMin upward, so comboPenFlavor_SelectedIndexChanged adds
+            // valMin to the item index. For example, with valMin=2 and valMax=5, picking "3 ..."
+            // sets selectedColor to 3.
             for (int i = CASettings.valMin; i <= CASettings.valMax; i++) {
                 int n = comboPenFlavor.Items.Add(i + " " + CASettings.colors[i]);
             }
@@ -549,8 +553,8 @@ namespace Norrino.CellularAutomata.GUI {
                 }
                 else {
                     menuDebugFieldChunks.Checked = true;
-                    // The chunk window is handed fieldCM of the field that exists now. After a
-                    // later Init it still shows the old field's chunks.
+                    // The chunk window is handed fieldCM of the field that exists now; CreateField
+                    // hands it the new one after a later Init.
                     formDebugChunks = new FormDebugChunks(this, this.field.fieldCM);
                     if (this.WindowState == System.Windows.Forms.FormWindowState.Normal) {
                         formDebugChunks.Left = this.Left + this.Width;
@@ -599,8 +603,10 @@ namespace Norrino.CellularAutomata.GUI {
             buttonTransStop_Click(null, null);
 
             // A new FormField is built in place of the old one, and the current field (possibly
-            // null) is handed to it again.
+            // null) is handed to it again. The old one is disposed with its GL context, which a
+            // finalizer would otherwise tear down on another thread.
             panelFieldHolder.Controls.Remove(formField);
+            formField.Dispose();
             formField = null;
             PrepareField();
 

@@ -256,9 +256,43 @@ namespace Norrino.CellularAutomata.Tests
         {
             Init("buttonInitBar_Click", 40, 40, 0, 3);
             Click("menuDebugFieldChunks_Click");
+            Click("buttonInitCircle_Click");
             Assert.Same(form.field.fieldCM, form.formDebugChunks.fieldCM);
             form.formDebugChunks.Close();
             Assert.Null(form.formDebugChunks);
+        }
+
+        [Fact]
+        public void BadEntryLeavesTheLastGoodSettingsForInitEmpty()
+        {
+            Init("buttonInitBar_Click", 12, 8, 0, 3);
+            Get<TextBox>("textBoxAutomataValMax").Text = "";
+            Assert.NotEmpty(ClosingDialogs(() => Click("buttonInitRandom_Click")));
+            Click("buttonInitEmpty_Click");
+            Assert.Equal(new[] { 12, 8, 0, 3 }, new[] { form.field.sizeX, form.field.sizeY, form.field.valMin, form.field.valMax });
+        }
+
+        [Fact]
+        public void PenDrawsTheValuePicked()
+        {
+            Init("buttonInitBar_Click", 10, 10, 2, 5);
+            form.checkBoxDrawEnabled.Checked = true;
+            Get<ComboBox>("comboPenFlavor").SelectedIndex = 1;
+            Mouse("MouseDown", 4, 0);
+            Assert.Equal(3, form.field.cells[4, 0]);
+        }
+
+        [Fact]
+        public void CancelledCloseDuringRunLeavesTheWindowIdle()
+        {
+            Init("buttonInitRandom_Click", 32, 32, 0, 1);
+            Get<NumericUpDown>("numericWorkerSleep").Value = 0.01m;
+            Click("buttonTransRun_Click");
+            Pump(0.2);
+            Assert.Equal(new[] { "Conform Exit" }, ClosingDialogs(() => form.Close()));
+            Assert.False(form.runner.workerRunning);
+            Assert.Equal("idle", Get<Label>("labelRunStatus").Text);
+            Assert.True(Get<Button>("buttonTransOnce").Enabled && Get<Panel>("panelToolsInit").Enabled);
         }
 
         [Fact]
