@@ -23,7 +23,9 @@ namespace Norrino.CellularAutomata.Tests
 
         public GuiTests()
         {
+            // CASettings as a new process has them
             CASettings.drawEnabled = CASettings.drawLines = false;
+            CASettings.valMin = CASettings.valMax = CASettings.fieldSizeX = CASettings.fieldSizeY = 0;
             form = new FormCAMAIN();
             form.Show();
             Application.DoEvents();
@@ -85,15 +87,22 @@ namespace Norrino.CellularAutomata.Tests
             }
         }
 
+        /// <summary>The centre of a field cell in glField's pixels.</summary>
+        private Point Centre(int cellX, int cellY)
+        {
+            OpenTK.GLControl gl = form.formField.glField;
+            return new Point((2 * cellX + 1) * gl.Width / (2 * form.field.sizeX), (2 * cellY + 1) * gl.Height / (2 * form.field.sizeY));
+        }
+
         /// <summary>The colour shown at the centre of a field cell.</summary>
         private Color Shown(int cellX, int cellY)
         {
             OpenTK.GLControl gl = form.formField.glField;
+            Point p = Centre(cellX, cellY);
             gl.MakeCurrent();
             int[] pixel = new int[1];
             GL.ReadBuffer(ReadBufferMode.Back);
-            GL.ReadPixels((2 * cellX + 1) * gl.Width / (2 * form.field.sizeX), gl.Height - 1 - (2 * cellY + 1) * gl.Height / (2 * form.field.sizeY),
-                          1, 1, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, pixel);
+            GL.ReadPixels(p.X, gl.Height - 1 - p.Y, 1, 1, OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, pixel);
             return Color.FromArgb(255, Color.FromArgb(pixel[0]));
         }
 
@@ -104,10 +113,9 @@ namespace Norrino.CellularAutomata.Tests
 
         private void Mouse(string what, int cellX, int cellY)
         {
-            OpenTK.GLControl gl = form.formField.glField;
-            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, (2 * cellX + 1) * gl.Width / (2 * form.field.sizeX),
-                                                  (2 * cellY + 1) * gl.Height / (2 * form.field.sizeY), 0);
-            typeof(Control).GetMethod("On" + what, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gl, new object[] { e });
+            Point p = Centre(cellX, cellY);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+            typeof(Control).GetMethod("On" + what, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.formField.glField, new object[] { e });
         }
 
         [Fact]
@@ -118,6 +126,10 @@ namespace Norrino.CellularAutomata.Tests
             Assert.Equal(CARuleStatic.GetAllGameTypes().Cast<object>(), Get<ComboBox>("comboBoxWhichGame").Items.Cast<object>());
             Assert.Equal("idle", Get<Label>("labelRunStatus").Text);
             Assert.False(Get<Panel>("panelToolsTransformations").Enabled);
+            // Init Empty before any other Init builds a 0 x 0 field from CASettings' defaults.
+            Click("buttonInitEmpty_Click");
+            Assert.Equal(0, form.field.cells.Length);
+            Assert.True(Get<Panel>("panelToolsTransformations").Enabled);
         }
 
         [Fact]
