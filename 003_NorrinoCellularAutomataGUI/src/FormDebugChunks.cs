@@ -10,12 +10,10 @@ namespace Norrino.CellularAutomata.GUI {
     /// </summary>
     public class FormDebugChunks : Form {
         public CAFieldChunkManager fieldCM;
-        private FormCAMAIN parent;
         private Timer timer = new Timer { Interval = 200 };
         private static readonly Brush[] stateBrushes = { Brushes.Gray, Brushes.Orange, Brushes.Red };
 
         public FormDebugChunks(FormCAMAIN parent, CAFieldChunkManager fieldCM) {
-            this.parent = parent;
             this.fieldCM = fieldCM;
             Text = "Field Chunks (grey Virgin, orange Warm, red Active)";
             ClientSize = new Size(320, 320);

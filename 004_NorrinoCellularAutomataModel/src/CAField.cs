@@ -40,7 +40,12 @@ namespace Norrino.CellularAutomata.Model
         /// </summary>
         public int Get(int x, int y)
         {
-            return cells[(x % sizeX + sizeX) % sizeX, (y % sizeY + sizeY) % sizeY];
+            return cells[Wrap(x, sizeX), Wrap(y, sizeY)];
+        }
+
+        private static int Wrap(int v, int size)
+        {
+            return (v % size + size) % size;
         }
 
         public void InitEmpty()
@@ -188,7 +193,7 @@ namespace Norrino.CellularAutomata.Model
                     if (cells[x, y] != 0)
                         for (int i = 0; i < 9; i++)
                             if (i != 4)
-                                counts[(x + i % 3 - 1 + sizeX) % sizeX, (y + i / 3 - 1 + sizeY) % sizeY]++;
+                                counts[Wrap(x + i % 3 - 1, sizeX), Wrap(y + i / 3 - 1, sizeY)]++;
             return counts;
         }
     }
