@@ -23,7 +23,8 @@ namespace Norrino.CellularAutomata.GUI
       this.tracker = perfTracker;
 
       this.traceListener = new CATraceListener(this);
-      // Once added, every Trace write in the process is routed to this form's ReceiveTraceMessage.
+      // Once added, every Trace write in the process is routed to this form's ReceiveTraceMessage,
+      // until the window closes.
       Trace.Listeners.Add(this.traceListener);
 
       // Populate the limited CheckedListBox with all value in the DebugMessageSource
@@ -42,6 +43,7 @@ namespace Norrino.CellularAutomata.GUI
       parent.menuDebugWindow.Checked = false;
       // Drops the main window's reference so it no longer points at this closed form.
       parent.formDebug = null;
+      Trace.Listeners.Remove(this.traceListener);
     }
 
     private void linkDebugClear_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -112,8 +114,16 @@ namespace Norrino.CellularAutomata.GUI
     // Handles the case where we don't have a category string.
     public void ReceiveTraceMessage(string message)
     {
-      // Uncategorised messages are not filtered by the ticked categories.
-      textDebug.AppendText("[no category] " + message + "\r\n");
+      // Uncategorised messages are not filtered by the ticked categories. OpenTK writes them from the
+      // worker, so they are handed to the UI thread without waiting: Stop joins the worker there.
+      if (textDebug.InvokeRequired)
+      {
+        textDebug.BeginInvoke((MethodInvoker)delegate { textDebug.AppendText("[no category] " + message + "\r\n"); });
+      }
+      else
+      {
+        textDebug.AppendText("[no category] " + message + "\r\n");
+      }
     }
 
 

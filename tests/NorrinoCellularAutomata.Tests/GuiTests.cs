@@ -238,6 +238,52 @@ namespace Norrino.CellularAutomata.Tests
         }
 
         [Fact]
+        public void RunAndStopGoOnWithTheTracingWindowFull()
+        {
+            Init("buttonInitRandom_Click", 64, 64, 0, 1);
+            Get<NumericUpDown>("numericWorkerSleep").Value = 0.01m;
+            Click("menuDebugWindow_Click");
+            FormDebug debug = form.formDebug;
+            // On screen, where its box is painted
+            debug.Location = new Point(0, 0);
+            CheckedListBox categories = Get<CheckedListBox>("checkedListBoxCategories", debug);
+            categories.SetItemChecked(categories.Items.IndexOf(Debug.CADebugger.DebugMessageSource.Default), true);
+            for (int i = 0; i < 30; i++) Click("linkSendTestMessage_LinkClicked", debug);
+
+            // A hang holds this thread in X for good, so the watchdog ends the test process.
+            bool done = false;
+            new Thread(() =>
+            {
+                Thread.Sleep(30000);
+                if (done) return;
+                Console.Error.WriteLine("Run / Stop hung with the tracing window full");
+                System.Diagnostics.Process.GetCurrentProcess().Kill();
+            }) { IsBackground = true }.Start();
+            string shown = null;
+            try
+            {
+                for (int i = 0; i < 9; i++)
+                {
+                    if (i == 8)
+                    {
+                        Click("menuDebugWindow_Click");
+                        shown = debug.textDebug.Text;
+                    }
+                    int before = form.field.stepCount;
+                    Click("buttonTransRun_Click");
+                    Pump(0.3);
+                    Click("buttonTransStop_Click");
+                    Pump(0.1);
+                    Assert.True(form.field.stepCount > before);
+                    if (i == 0) Assert.Contains("[no category] ", debug.textDebug.Text);
+                }
+            }
+            finally { done = true; }
+            // The closed window takes no more lines.
+            Assert.Equal(shown, debug.textDebug.Text);
+        }
+
+        [Fact]
         public void SettingsApplyOnOKOnly()
         {
             bool saved = CASettings.UseNeighborOpt;
