@@ -8,7 +8,8 @@ using Norrino.CellularAutomata.Model;
 namespace Norrino.CellularAutomata.GUI {
     /// <summary>
     /// The worker behind Run Until Stopped. Stop and closing Join its thread on the UI thread, so it
-    /// reaches the UI only through BeginInvoke and writes no trace line.
+    /// reaches the UI only through BeginInvoke and writes no trace line itself; OpenTK's context
+    /// lines from this thread reach FormDebug, which hands them on with BeginInvoke.
     /// </summary>
     public class CARunner {
         public double workerSleepInSec = 0.1;
