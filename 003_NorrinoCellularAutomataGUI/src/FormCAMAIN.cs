@@ -150,6 +150,9 @@ namespace Norrino.CellularAutomata.GUI {
             if (!closeYes) {
                 e.Cancel = true;
             }
+            // Mono does not close owned forms with their owner, so the tracing window is closed
+            // here, and its FormClosed takes its trace listener out.
+            else if (formDebug != null) formDebug.Close();
         }
 
         private void buttonInitEmpty_Click(object sender, EventArgs e) {

@@ -58,8 +58,8 @@ namespace Norrino.CellularAutomata.Tests
             Click(handler);
         }
 
-        /// <summary>Runs action and closes each modal dialog it opens, as a user closing its window; returns their titles.</summary>
-        private List<string> ClosingDialogs(Action action)
+        /// <summary>Runs action and closes each modal dialog it opens, as a user closing its window or pressing the button named press; returns their titles.</summary>
+        private List<string> ClosingDialogs(Action action, string press = null)
         {
             List<string> titles = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -68,7 +68,9 @@ namespace Norrino.CellularAutomata.Tests
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     titles.Add(f.Text);
-                    f.Close();
+                    Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == press);
+                    if (button != null) button.PerformClick();
+                    else f.Close();
                 }
             };
             timer.Start();
@@ -357,11 +359,22 @@ namespace Norrino.CellularAutomata.Tests
         public void ExitAsksAndCancelKeepsTheField()
         {
             Init("buttonInitBar_Click", 10, 10, 0, 8);
+            Click("menuDebugWindow_Click");
             Assert.Equal(new[] { "Conform Exit" }, ClosingDialogs(() => Click("menuExit_Click")));
-            Assert.True(form.Visible);
+            Assert.True(form.Visible && form.formDebug.Visible);
             Assert.False(form.formField.IsDisposed);
             Click("menuRefreshField_Click");
             Assert.Equal(ColorOf(8), Shown(5, 9));
+        }
+
+        [Fact]
+        public void ExitWithOKTakesTheTracingWindowsListenerOut()
+        {
+            Click("menuDebugWindow_Click");
+            object listener = Get<object>("traceListener", form.formDebug);
+            Assert.Equal(new[] { "Conform Exit" }, ClosingDialogs(() => Click("menuExit_Click"), "OK"));
+            Assert.False(form.Visible);
+            Assert.DoesNotContain(listener, System.Diagnostics.Trace.Listeners.Cast<object>());
         }
 
         [Fact]
