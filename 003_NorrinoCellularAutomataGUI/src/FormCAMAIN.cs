@@ -512,6 +512,8 @@ namespace Norrino.CellularAutomata.GUI {
             FormAbout f = new FormAbout();
             f.ShowDialog(this);
             f.Close();
+            // ShowDialog leaves the form undisposed when it closes.
+            f.Dispose();
             f = null;
         }
 

@@ -77,9 +77,15 @@ namespace Norrino.CellularAutomata.GUI
     }
 
     // Concurrency note: A separate background thread calls this to add messages.
-    // This in turn fires a UI event, so our thread calls have to be marshaled with .Invoke.
+    // The ticked list and the text box are UI controls, so such a call is handed whole to the UI
+    // thread without waiting, as in the uncategorised overload.
     public void ReceiveTraceMessage(string message, string category)
     {
+      if (checkedListBoxCategories.InvokeRequired)
+      {
+        checkedListBoxCategories.BeginInvoke((MethodInvoker)delegate { ReceiveTraceMessage(message, category); });
+        return;
+      }
       bool sourceIsChecked = false;
       // A message is shown only if its category string equals the ToString of a ticked item, so
       // callers must pass the enum name as the Trace category.
