@@ -17,13 +17,12 @@ namespace Norrino.CellularAutomata.GUI {
             long now = DateTime.Now.Ticks;
             // One tick is 100 ns, so 10,000,000 ticks make a second. For example, 25,000,000 ticks
             // give 2.5 s.
-            double seconds = (now - this.timerStarted) / 10000000.0;
-            return seconds;            
+            return (now - this.timerStarted) / (double)TimeSpan.TicksPerSecond;
         }
 
         public double GetSAndReset() {
             long now = DateTime.Now.Ticks;
-            double seconds = (now - this.timerStarted) / 10000000.0;
+            double seconds = (now - this.timerStarted) / (double)TimeSpan.TicksPerSecond;
             Start(); // reset
             return seconds;
         }

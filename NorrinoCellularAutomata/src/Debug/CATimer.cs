@@ -30,7 +30,7 @@ namespace Norrino.CellularAutomata.Debug
      
       long now=DateTime.Now.Ticks;
       // A tick is 100 ns, so 25,000,000 ticks gives 2.5 s.
-      return (now-timerStarted)/(10*1000000d);
+      return (now-timerStarted)/(double)TimeSpan.TicksPerSecond;
     }
 
     /// <summary>
@@ -40,7 +40,7 @@ namespace Norrino.CellularAutomata.Debug
     {
      
       long now=DateTime.Now.Ticks;
-      double timeS= (now-timerStarted)/(10*1000000d);
+      double timeS= (now-timerStarted)/(double)TimeSpan.TicksPerSecond;
       Start();
       return timeS;
     }
