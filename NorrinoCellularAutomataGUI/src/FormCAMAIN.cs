@@ -126,9 +126,9 @@ namespace Norrino.CellularAutomata.GUI {
             // also populate the combobox "comboBoxWhichGame"
             comboBoxWhichGame.Items.Clear();
             // The list must not be empty, because SelectedIndex = 0 follows.
-            List<CAGameType> l = CARuleStatic.GetAllGameTypes();
-            foreach (CAGameType single in l) {
-                comboBoxWhichGame.Items.Add(single);
+            List<CAGameType> gameTypes = CARuleStatic.GetAllGameTypes();
+            foreach (CAGameType gameType in gameTypes) {
+                comboBoxWhichGame.Items.Add(gameType);
             }
             comboBoxWhichGame.SelectedIndex = 0;
 
@@ -448,7 +448,7 @@ namespace Norrino.CellularAutomata.GUI {
             // valMin to the item index. For example, with valMin=2 and valMax=5, picking "3 ..."
             // sets selectedColor to 3.
             for (int i = CASettings.valMin; i <= CASettings.valMax; i++) {
-                int n = comboPenFlavor.Items.Add(i + " " + CASettings.colors[i]);
+                comboPenFlavor.Items.Add(i + " " + CASettings.colors[i]);
             }
             // This needs at least one item, which valMin <= valMax gives. It also raises
             // SelectedIndexChanged, so every new field resets the pen to the first entry.
@@ -479,8 +479,7 @@ namespace Norrino.CellularAutomata.GUI {
         /// </summary>
         private CARule ParseCustomRule(string ruleAsText) {
             Parser.CAExpressionParser p = new Parser.CAExpressionParser();
-            CARule r = p.parse(ruleAsText);
-            return r;
+            return p.parse(ruleAsText);
         }
 
         private void EnableItemsNeedingField(bool toState = true) {

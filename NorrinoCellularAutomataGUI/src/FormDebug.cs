@@ -28,8 +28,8 @@ namespace Norrino.CellularAutomata.GUI
       Trace.Listeners.Add(this.traceListener);
 
       // Populate the limited CheckedListBox with all value in the DebugMessageSource
-      List<Debug.CADebugger.DebugMessageSource> cadebuggermessagesources = Debug.CADebugger.GetAllMessageSource();
-      foreach (Debug.CADebugger.DebugMessageSource dms in cadebuggermessagesources)
+      List<Debug.CADebugger.DebugMessageSource> messageSources = Debug.CADebugger.GetAllMessageSource();
+      foreach (Debug.CADebugger.DebugMessageSource dms in messageSources)
       {
         // Categories start unticked, so nothing is shown until the user ticks at least one.
         this.checkedListBoxCategories.Items.Add(dms, false); 
